@@ -1,4 +1,3 @@
-using Obsalin.Shared;
 using System.Diagnostics;
 
 namespace Obsalin
