@@ -6,6 +6,6 @@ namespace Obsalin
     public class OlxUser
     {
         public OlxUserData Data { get; set; }
-        public OlxUser() : base() { }
+        public OlxUser() { }
     }
 }
